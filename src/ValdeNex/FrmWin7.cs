@@ -1,0 +1,55 @@
+using Microsoft.Win32;
+using System;
+using System.Windows.Forms;
+
+namespace ValdeNex
+{
+    public partial class FrmWin7 : Form
+    {
+        public FrmWin7()
+        {
+            InitializeComponent();
+        }
+        private void FrmWin7_Load(object sender, EventArgs e)
+        {
+            if (IntPtr.Size == 8)
+            {
+                lbl_art.Text = "ویندوز شما 64 بیتی است";
+            }
+            else if (IntPtr.Size == 4)
+            {
+                lbl_art.Text = "ویندوز شما 32 بیتی است";
+            }
+        }
+        private void btn_installer_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                RegistryKey rk2 = Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Windows", true);
+                rk2.SetValue("CSDVersion", 0x100, RegistryValueKind.DWord);
+                rk2.Close();
+                MessageBox.Show("تغییرات در رجیستری با موفقیت اعمال شد سیستم را مجددا راه اندازی کنید سپس برای نصب اقدام فرمایید");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("در حین تغییرات در رجیستری ویندوز با خطا مواجه شد\n" + ex.Message);
+            }
+        }
+
+        private void btn_win732_Click(object sender, EventArgs e)
+        {
+            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x86.msu", "http://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x86.msu"))
+            {
+                f.ShowDialog();
+            }
+        }
+
+        private void btn_win764_Click(object sender, EventArgs e)
+        {
+            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x64.msu", "http://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x64.msu"))
+            {
+                f.ShowDialog();
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+/*
+ * Answers the launcher's readiness questions from local machine state: the Windows major version,
+ * whether a .NET 6 or 7 desktop runtime folder exists, and whether an executable's product version
+ * reaches a minimum. ReadyToRun combines the first two. A ping check and download names for the
+ * two runtimes are also provided. Each check catches its own exceptions and returns a fixed answer
+ * instead of throwing.
+ */
+using System.Diagnostics;
+using System.IO;
+using System.Net.NetworkInformation;
+
+namespace ValdeNex
+{
+    /// <summary>
+    /// وضعیت پیش\u200Cنیازهای سیستم برای اجرای پارسیان اندروید
+    /// </summary>
+    public static class Prerequisites
+    {
+        public const string DesktopRuntimeUrl =
+            "http://downloads.example/Downloads/Tools/Net6DesktupRuntime-x64.exe";
+        public const string DesktopRuntimeFile = "Net6DesktupRuntime-x64.exe";
+
+        public const string AspNetRuntimeUrl =
+            "http://downloads.example/Downloads/Tools/aspnetcore-runtime-6.0.25-win-x64.exe";
+        public const string AspNetRuntimeFile = "aspnetcore-runtime-6.0.25-win-x64.exe";
+
+        /// <summary>آیا ویندوز برای پارسیان اندروید مناسب است؟</summary>
+        public static bool WindowsOk
+        {
+            // Any major version of 6 or higher passes.
+            get { return System.Environment.OSVersion.Version.Major >= 6; }
+        }
+
+        /// <summary>آیا محیط دسکتاپ .NET 6 یا 7 در سیستم نصب است؟</summary>
+        public static bool DesktopRuntimeOk
+        {
+            get
+            {
+                try
+                {
+                    string shared = Path.Combine(Path.Combine(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), "dotnet"), "shared"), "Microsoft.WindowsDesktop.App");
+                    if (!Directory.Exists(shared)) return false;
+                    // Only the folder names are inspected, so a folder named 6.0.25 counts. Any
+                    // I/O error reads as not installed.
+                    return Directory.GetDirectories(shared, "6.*").Length > 0 || Directory.GetDirectories(shared, "7.*").Length > 0;
+                }
+                catch { return false; }
+            }
+        }
+
+        public static bool ReadyToRun
+        {
+            get { return WindowsOk && DesktopRuntimeOk; }
+        }
+
+        /// <summary>دسترسی ساده به اینترنت برای دانلود محیط اجرا</summary>
+        public static bool InternetOk()
+        {
+            try
+            {
+                // Sends one ping to a fixed address with a 3000 ms timeout. Any exception counts
+                // as offline.
+                using (var p = new Ping())
+                    return p.Send("8.8.8.8", 3000).Status == IPStatus.Success;
+            }
+            catch { return false; }
+        }
+
+        /// <summary>آیا نسخهٔ نصب\u200Cشده به حداقل لازم می\u200Cرسد؟</summary>
+        public static bool VersionAtLeast(string exePath, string minimum)
+        {
+            // A null or empty minimum means there is no requirement.
+            if (string.IsNullOrEmpty(minimum)) return true;
+            try
+            {
+                string v = FileVersionInfo.GetVersionInfo(exePath).ProductVersion;
+                // نسخهٔ پیش\u200Cانتشار به شکل 12.5.1-preview می\u200Cآید که Version آن را نمی\u200Cفهمد
+                v = (v ?? "").Replace("-", ".");
+                // Traces: "1.2-3" becomes "1.2.3"; "12.5+abc" has its plus at index 4 and becomes
+                // "12.5"; "7" becomes "7.0" so that Version can parse it. A plus at index 0 is
+                // kept.
+                int plus = v.IndexOf('+');
+                if (plus > 0) v = v.Substring(0, plus);
+                if (v.IndexOf('.') < 0) v += ".0";
+                // If reading or parsing either string throws, the catch returns true, so the app
+                // is still treated as new enough.
+                return new System.Version(v).CompareTo(new System.Version(minimum)) >= 0;
+            }
+            catch { return true; }
+        }
+    }
+}

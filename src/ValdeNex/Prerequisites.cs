@@ -1,7 +1,7 @@
 /*
  * Answers the launcher's readiness questions from local machine state: the Windows major version,
  * whether a .NET 6 or 7 desktop runtime folder exists, and whether an executable's product version
- * reaches a minimum. ReadyToRun combines the first two. A ping check and download names for the
+ * reaches a minimum. ReadyToRun combines the first two. A ping check of the configured address and download names for the
  * two runtimes are also provided. Each check catches its own exceptions and returns a fixed answer
  * instead of throwing.
  */
@@ -53,15 +53,19 @@ namespace ValdeNex
             get { return WindowsOk && DesktopRuntimeOk; }
         }
 
+        // The address InternetOk pings: appSettings "PingAddress" in App.config, read once.
+        static readonly string PingAddress =
+            System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "8.8.8.8";
+
         /// <summary>دسترسی ساده به اینترنت برای دانلود محیط اجرا</summary>
         public static bool InternetOk()
         {
             try
             {
-                // Sends one ping to a fixed address with a 3000 ms timeout. Any exception counts
-                // as offline.
+                // Sends one ping to the configured address with a 3000 ms timeout. Any exception
+                // counts as offline.
                 using (var p = new Ping())
-                    return p.Send("8.8.8.8", 3000).Status == IPStatus.Success;
+                    return p.Send(PingAddress, 3000).Status == IPStatus.Success;
             }
             catch { return false; }
         }

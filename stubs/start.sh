@@ -41,7 +41,7 @@ trap 'kill $SERVER' EXIT
 sleep 1
 
 cd "$RUN/app"
-export PATH="$ROOT/stubs/bin:$PATH" MONO_IOMAP=all
+export PATH="$ROOT/stubs/path:$PATH" MONO_IOMAP=all
 echo "stand-ins record what they were given in ${TMPDIR:-/tmp}/valdenex-stubs.log"
 if [ "$1" = "--win7" ]; then
     set -- csharp -r:ValdeNex.exe -r:System.Windows.Forms.dll -e 'new ValdeNex.FrmWin7().ShowDialog();'

@@ -17,6 +17,8 @@ sed -i "s|key=\"PingAddress\" value=\"[^\"]*\"|key=\"PingAddress\" value=\"${PIN
 
 # The served folder: stubs/www plus the stand-in programs built from stubs/StandIn.
 cp -r "$ROOT/stubs/www" "$RUN/www"
+# The updates are padded to a few MB so that the download bar can be seen moving and stopped.
+for msu in "$RUN"/www/Downloads/Tools/*.msu; do head -c 6M /dev/zero >> "$msu"; done
 for name in Updater Net6DesktupRuntime-x64 aspnetcore-runtime-6.0.25-win-x64; do
     dotnet build "$ROOT/stubs/StandIn" -nologo -v q -p:AssemblyName=$name -o "$RUN/standins/$name"
 done

@@ -122,6 +122,8 @@ namespace ValdeNex
             CheckerLog.Write("download failed: " + ex.Message);
             if (_attempt >= MaxAttempts)
             {
+                // WebClient leaves the file it opened when the server answers with an error.
+                try { File.Delete(_items[_index].Path + ".part"); } catch { }
                 Finish(ex);
                 return;
             }

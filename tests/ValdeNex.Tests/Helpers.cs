@@ -30,8 +30,6 @@ namespace ValdeNex.Tests
         /// <summary>Runs the message loop of this thread until done() or the timeout.</summary>
         public static bool Pump(Func<bool> done, int timeoutMs = 30000)
         {
-            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!done() && DateTime.Now < end)
             {

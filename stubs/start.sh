@@ -10,8 +10,10 @@ ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN="$ROOT/run"
 HOSTS="asemanrayan.example downloads.example main-product.example store-product.example"
 
-# The launcher, started from a fresh folder each time (downloads and the runtime folder land there).
-rm -rf "$RUN/app" "$RUN/www"
+# The launcher, started from a fresh folder each time (downloads land there); the runtime folder
+# that the installer stand-in made there (dotnet/) stays, as an installed runtime would.
+rm -rf "$RUN/www"
+[ ! -d "$RUN/app" ] || find "$RUN/app" -mindepth 1 -maxdepth 1 ! -name dotnet -exec rm -rf {} +
 dotnet build "$ROOT/src" -nologo -v q -o "$RUN/app"
 sed -i "s|key=\"PingAddress\" value=\"[^\"]*\"|key=\"PingAddress\" value=\"${PING_ADDRESS:-127.0.0.1}\"|" "$RUN/app/ValdeNex.exe.config"
 

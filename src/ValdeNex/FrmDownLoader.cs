@@ -45,7 +45,7 @@ namespace ValdeNex
                     Process p = new Process();
                     p.StartInfo.FileName = SavePath + "\\" + fileName;
                     p.Start();
-                    p.WaitForExit();
+                    p.Dispose();
                 }
             }
             catch
@@ -100,7 +100,7 @@ namespace ValdeNex
                 Process p = new Process();
                 p.StartInfo.FileName = SavePath + "\\" + downloader.Files[0].Name;
                 p.Start();
-                p.WaitForExit();
+                p.Dispose();
             }
             catch (Exception)
             {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -114,6 +116,40 @@ namespace ValdeNex.Tests
 
             Assert.Equal(new[] { "CancelRequested", "DeletingFilesAfterCancel", "Canceled" }, events);
             Assert.False(File.Exists(Path.Combine(_folder, "slow.msu")));
+        }
+
+        [Fact]
+        public void FrmDownLoaderOpensTheFileWithoutWaitingForItsProgram()
+        {
+            // A program that records its start, then runs for five seconds. The form joins its
+            // folder and the file name with "\\", which names one file here; the program stands there too.
+            string program = Path.Combine(_folder, "KB.exe");
+            Helpers.WriteProgram(program, "1.0", 5000);
+            File.Copy(program, _folder + "\\KB.exe");
+            _server.Bytes("/Tools/KB.exe", File.ReadAllBytes(program));
+            string workingFolder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _folder;
+            try
+            {
+                // KB.exe is already in the folder: the form opens it as it loads. KB.msu is not:
+                // the form downloads KB.exe, then opens it.
+                foreach (string fileName in new[] { "KB.exe", "KB.msu" })
+                {
+                    File.Delete("started.txt");
+                    using (var form = new FrmDownLoader(fileName, _server.Url + "/Tools/KB.exe"))
+                    {
+                        typeof(FrmDownLoader).GetField("SavePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, _folder);
+                        var watch = Stopwatch.StartNew();
+                        form.Show();
+                        Assert.True(Helpers.Pump(() => File.Exists("started.txt")));
+                        Assert.True(watch.ElapsedMilliseconds < 3000, fileName + ": " + watch.ElapsedMilliseconds + " ms");
+                    }
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingFolder;
+            }
         }
     }
 }

@@ -72,9 +72,9 @@ namespace ValdeNex.Tests
 
         /// <summary>
         /// Writes a small managed program with the given product version to path. When started it
-        /// writes its arguments to started.txt in its working folder.
+        /// writes its arguments to started.txt in its working folder, then runs on for runMs.
         /// </summary>
-        public static void WriteProgram(string path, string version)
+        public static void WriteProgram(string path, string version, int runMs = 0)
         {
             string dir = Path.GetDirectoryName(Path.GetFullPath(path)), file = Path.GetFileName(path);
             var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(
@@ -90,6 +90,8 @@ namespace ValdeNex.Tests
             il.Emit(OpCodes.Ldarg_0);
             il.Emit(OpCodes.Call, typeof(string).GetMethod("Join", new[] { typeof(string), typeof(string[]) }));
             il.Emit(OpCodes.Call, typeof(File).GetMethod("WriteAllText", new[] { typeof(string), typeof(string) }));
+            il.Emit(OpCodes.Ldc_I4, runMs);
+            il.Emit(OpCodes.Call, typeof(Thread).GetMethod("Sleep", new[] { typeof(int) }));
             il.Emit(OpCodes.Ret);
             type.CreateType();
             builder.SetEntryPoint(main);

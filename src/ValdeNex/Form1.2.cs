@@ -36,7 +36,7 @@ namespace ValdeNex
         private List<string> Args;
         bool CheckVerionWindows()
         {
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Version >= new Version(6, 1))
             {
                 lbl_windowsversion.ForeColor = Color.Green;
                 lbl_windowsversion.Text = "قابل نصب بروی این دستگاه می باشد";
@@ -58,7 +58,7 @@ namespace ValdeNex
           
             try
             {
-                Ping p = new Ping();
+                using (Ping p = new Ping())
                 if (p.Send("8.8.8.8").Status == IPStatus.Success)
                 {
                     lbl_checkinternet.ForeColor = Color.Green;
@@ -88,7 +88,7 @@ namespace ValdeNex
             {
                 foreach (var c in downloader.Files)
                 {
-                    if (c.Name == "Net6DesktupRuntime-x64.exe")
+                    if (c == downloader.Files[downloader.Files.Count - 1])
                     {
                         Process d = new Process
                         {
@@ -127,7 +127,7 @@ namespace ValdeNex
                 downloader.LocalDirectory = SavePath;
                 downloader.Files.Clear();
                 if (!File.Exists(SavePath + "\\Net6DesktupRuntime-x64.exe"))
-                    downloader.Files.Add(new FileDownloader.FileInfo("http://vendor.example/Downloads/Tools/Net6DesktupRuntime-x64.exe", "Net6DesktupRuntime-x64", "exe"));
+                    downloader.Files.Add(new FileDownloader.FileInfo("https://vendor.example/Downloads/Tools/Net6DesktupRuntime-x64.exe", "Net6DesktupRuntime-x64", "exe"));
                 else
                 {
 
@@ -140,7 +140,7 @@ namespace ValdeNex
                     d.WaitForExit();
                 }
                 if (!File.Exists(SavePath + "\\aspnetcore-runtime-6.0.25-win-x64.exe"))
-                    downloader.Files.Add(new FileDownloader.FileInfo("http://vendor.example/Downloads/Tools/aspnetcore-runtime-6.0.25-win-x64.exe", "aspnetcore-runtime-6.0.25-win-x64", "exe"));
+                    downloader.Files.Add(new FileDownloader.FileInfo("https://vendor.example/Downloads/Tools/aspnetcore-runtime-6.0.25-win-x64.exe", "aspnetcore-runtime-6.0.25-win-x64", "exe"));
                 else
                 {
                     
@@ -293,9 +293,9 @@ namespace ValdeNex
                 {
                     string num = new Random().Next(111111, 999999).ToString();
                     if (
-                        DownloadFile("http://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.exe?" + num, "Updater.exe") &&
-                        DownloadFile("http://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.dll?" + num, "Updater.dll") &&
-                        DownloadFile("http://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.runtimeconfig.json?" + num, "Updater.runtimeconfig.json"))
+                        DownloadFile("https://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.exe?" + num, "Updater.exe") &&
+                        DownloadFile("https://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.dll?" + num, "Updater.dll") &&
+                        DownloadFile("https://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/Updater.runtimeconfig.json?" + num, "Updater.runtimeconfig.json"))
                     {
                         Process d = new Process
                         {
@@ -375,7 +375,7 @@ namespace ValdeNex
 
         private void pictureBox2_Click(object sender, EventArgs e)
         {
-            string downloadUrl = "http://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/installerScript.txt";
+            string downloadUrl = "https://vendor.example/Downloads/Windows/SolrirexAndroid/Updater/installerScript.txt";
             string localPath = "updateInstaller.bat";
             if (DownloadFile(downloadUrl, localPath))
             {

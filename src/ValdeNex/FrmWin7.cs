@@ -12,11 +12,11 @@ namespace ValdeNex
         }
         private void FrmWin7_Load(object sender, EventArgs e)
         {
-            if (IntPtr.Size == 8)
+            if (Environment.Is64BitOperatingSystem)
             {
                 lbl_art.Text = "ویندوز شما 64 بیتی است";
             }
-            else if (IntPtr.Size == 4)
+            else
             {
                 lbl_art.Text = "ویندوز شما 32 بیتی است";
             }
@@ -38,7 +38,7 @@ namespace ValdeNex
 
         private void btn_win732_Click(object sender, EventArgs e)
         {
-            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x86.msu", "http://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x86.msu"))
+            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x86.msu", "https://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x86.msu"))
             {
                 f.ShowDialog();
             }
@@ -46,7 +46,7 @@ namespace ValdeNex
 
         private void btn_win764_Click(object sender, EventArgs e)
         {
-            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x64.msu", "http://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x64.msu"))
+            using (var f = new FrmDownLoader("Windows6.1-KB3033929-x64.msu", "https://downloads.example/Downloads/Tools/Windows6.1-KB3033929-x64.msu"))
             {
                 f.ShowDialog();
             }

@@ -1,5 +1,5 @@
 /*
- * Answers the launcher's readiness questions from local machine state: the Windows major version,
+ * Answers the launcher's readiness questions from local machine state: the Windows version,
  * whether a .NET 6 or 7 desktop runtime folder exists, and whether an executable's product version
  * reaches a minimum. ReadyToRun combines the first two. A ping check of the configured address and download names for the
  * two runtimes are also provided. Each check catches its own exceptions and returns a fixed answer
@@ -17,18 +17,18 @@ namespace ValdeNex
     public static class Prerequisites
     {
         public const string DesktopRuntimeUrl =
-            "http://downloads.example/Downloads/Tools/Net6DesktupRuntime-x64.exe";
+            "https://downloads.example/Downloads/Tools/Net6DesktupRuntime-x64.exe";
         public const string DesktopRuntimeFile = "Net6DesktupRuntime-x64.exe";
 
         public const string AspNetRuntimeUrl =
-            "http://downloads.example/Downloads/Tools/aspnetcore-runtime-6.0.25-win-x64.exe";
+            "https://downloads.example/Downloads/Tools/aspnetcore-runtime-6.0.25-win-x64.exe";
         public const string AspNetRuntimeFile = "aspnetcore-runtime-6.0.25-win-x64.exe";
 
         /// <summary>آیا ویندوز برای پارسیان اندروید مناسب است؟</summary>
         public static bool WindowsOk
         {
-            // Any major version of 6 or higher passes.
-            get { return System.Environment.OSVersion.Version.Major >= 6; }
+            // Windows 7 (6.1) or later passes; the .NET 6 desktop runtime does not run on Vista (6.0).
+            get { return System.Environment.OSVersion.Version >= new System.Version(6, 1); }
         }
 
         /// <summary>آیا محیط دسکتاپ .NET 6 یا 7 در سیستم نصب است؟</summary>
@@ -85,6 +85,8 @@ namespace ValdeNex
                 // kept.
                 int plus = v.IndexOf('+');
                 if (plus > 0) v = v.Substring(0, plus);
+                // Only the leading numbers stay: "12.5.1-preview" becomes "12.5.1", "+abc" becomes "".
+                v = System.Text.RegularExpressions.Regex.Match(v, @"^\d+(\.\d+)*").Value;
                 if (v.IndexOf('.') < 0) v += ".0";
                 // If reading or parsing either string throws, the catch returns true, so the app
                 // is still treated as new enough.

@@ -35,7 +35,7 @@ namespace ValdeNex
         }
         static bool CheckVerionWindows()
         {
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Version >= new Version(6, 1))
             {
                 return true;
             }

@@ -164,8 +164,8 @@ namespace ValdeNex {
         private void btn_downloadframework_Click(object sender, EventArgs e) {
             var items = new List<DownloadItem>();
 
-            string desktopFile = Path.Combine(_savePath, "Net6DesktupRuntime-x64.exe");
-            string aspnetFile = Path.Combine(_savePath, "aspnetcore-runtime-6.0.25-win-x64.exe");
+            string desktopFile = Path.Combine(_savePath, Prerequisites.DesktopRuntimeFile);
+            string aspnetFile = Path.Combine(_savePath, Prerequisites.AspNetRuntimeFile);
 
             if (!File.Exists(desktopFile)) {
                 items.Add(new DownloadItem("https://asemanrayan.example/Downloads/Tools/Net6DesktupRuntime-x64.exe", desktopFile));
@@ -224,10 +224,10 @@ namespace ValdeNex {
                 return;
             }
 
-            string queue = "?" + new Random().Next(111111, 999999);
+            string noCacheQuery = "?" + new Random().Next(111111, 999999);
             var items = new List<DownloadItem>();
             foreach (string name in new[] { "Updater.exe", "Updater.dll", "Updater.runtimeconfig.json" }) {
-                items.Add(new DownloadItem(UpdaterBaseUrl + name + queue, Path.Combine(_savePath, name)));
+                items.Add(new DownloadItem(UpdaterBaseUrl + name + noCacheQuery, Path.Combine(_savePath, name)));
             }
 
             StartDownload(items, "در حال آماده‌سازی نصب", StartUpdater);

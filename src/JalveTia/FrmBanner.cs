@@ -81,9 +81,9 @@ namespace JalveTia
         {
             try
             {
-                using (var ws = System.Net.WebRequest.Create(url).GetResponse())
+                using (var response = System.Net.WebRequest.Create(url).GetResponse())
                 {
-                    using (var stream = ws.GetResponseStream())
+                    using (var stream = response.GetResponseStream())
                     {
                         return System.Drawing.Image.FromStream(stream);
                     }

@@ -31,7 +31,7 @@ namespace ValdeNex
             this.panel1 = new System.Windows.Forms.Panel();
             this.pBarFileProgress = new System.Windows.Forms.ProgressBar();
             this.lbl_downloadstatus = new System.Windows.Forms.Label();
-            this.btn_installer = new System.Windows.Forms.Button();
+            this.btn_openfolder = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -63,27 +63,27 @@ namespace ValdeNex
             this.lbl_downloadstatus.TabIndex = 73;
             this.lbl_downloadstatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // btn_installer
+            // btn_openfolder
             // 
-            this.btn_installer.BackColor = System.Drawing.Color.SteelBlue;
-            this.btn_installer.FlatAppearance.BorderSize = 0;
-            this.btn_installer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_installer.Font = new System.Drawing.Font("Benyamin", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.btn_installer.ForeColor = System.Drawing.Color.White;
-            this.btn_installer.Location = new System.Drawing.Point(509, 0);
-            this.btn_installer.Name = "btn_installer";
-            this.btn_installer.Size = new System.Drawing.Size(47, 40);
-            this.btn_installer.TabIndex = 78;
-            this.btn_installer.Text = "...";
-            this.btn_installer.UseVisualStyleBackColor = false;
-            this.btn_installer.Click += new System.EventHandler(this.btn_installer_Click);
+            this.btn_openfolder.BackColor = System.Drawing.Color.SteelBlue;
+            this.btn_openfolder.FlatAppearance.BorderSize = 0;
+            this.btn_openfolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_openfolder.Font = new System.Drawing.Font("Benyamin", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btn_openfolder.ForeColor = System.Drawing.Color.White;
+            this.btn_openfolder.Location = new System.Drawing.Point(509, 0);
+            this.btn_openfolder.Name = "btn_openfolder";
+            this.btn_openfolder.Size = new System.Drawing.Size(47, 40);
+            this.btn_openfolder.TabIndex = 78;
+            this.btn_openfolder.Text = "...";
+            this.btn_openfolder.UseVisualStyleBackColor = false;
+            this.btn_openfolder.Click += new System.EventHandler(this.btn_openfolder_Click);
             // 
             // FrmDownLoader
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(556, 130);
-            this.Controls.Add(this.btn_installer);
+            this.Controls.Add(this.btn_openfolder);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.lbl_downloadstatus);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -102,6 +102,6 @@ namespace ValdeNex
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ProgressBar pBarFileProgress;
         private System.Windows.Forms.Label lbl_downloadstatus;
-        private System.Windows.Forms.Button btn_installer;
+        private System.Windows.Forms.Button btn_openfolder;
     }
 }

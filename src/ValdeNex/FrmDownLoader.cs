@@ -142,7 +142,7 @@ namespace ValdeNex
             downloader.Stop();
         }
 
-        private void btn_installer_Click(object sender, EventArgs e)
+        private void btn_openfolder_Click(object sender, EventArgs e)
         {
             if (Directory.Exists(SavePath))
             {

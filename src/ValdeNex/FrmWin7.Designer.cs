@@ -29,7 +29,7 @@ namespace ValdeNex
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.btn_installer = new System.Windows.Forms.Button();
+            this.btn_registryfix = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.btn_win732 = new System.Windows.Forms.Button();
             this.btn_win764 = new System.Windows.Forms.Button();
@@ -46,20 +46,20 @@ namespace ValdeNex
             this.label1.TabIndex = 0;
             this.label1.Text = "اگر در زمان نصب دات نت فریم وورک خطایNET Framework 4.8 is Not Supported On This Operating System مشاهده کردید دکمه رفع خطای رجیستری  را کلیک کنید";
             // 
-            // btn_installer
+            // btn_registryfix
             // 
-            this.btn_installer.BackColor = System.Drawing.Color.SteelBlue;
-            this.btn_installer.FlatAppearance.BorderSize = 0;
-            this.btn_installer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_installer.Font = new System.Drawing.Font("Benyamin", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.btn_installer.ForeColor = System.Drawing.Color.White;
-            this.btn_installer.Location = new System.Drawing.Point(12, 36);
-            this.btn_installer.Name = "btn_installer";
-            this.btn_installer.Size = new System.Drawing.Size(202, 27);
-            this.btn_installer.TabIndex = 77;
-            this.btn_installer.Text = "رفع خطا رجیستری";
-            this.btn_installer.UseVisualStyleBackColor = false;
-            this.btn_installer.Click += new System.EventHandler(this.btn_installer_Click);
+            this.btn_registryfix.BackColor = System.Drawing.Color.SteelBlue;
+            this.btn_registryfix.FlatAppearance.BorderSize = 0;
+            this.btn_registryfix.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_registryfix.Font = new System.Drawing.Font("Benyamin", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btn_registryfix.ForeColor = System.Drawing.Color.White;
+            this.btn_registryfix.Location = new System.Drawing.Point(12, 36);
+            this.btn_registryfix.Name = "btn_registryfix";
+            this.btn_registryfix.Size = new System.Drawing.Size(202, 27);
+            this.btn_registryfix.TabIndex = 77;
+            this.btn_registryfix.Text = "رفع خطا رجیستری";
+            this.btn_registryfix.UseVisualStyleBackColor = false;
+            this.btn_registryfix.Click += new System.EventHandler(this.btn_registryfix_Click);
             // 
             // label2
             // 
@@ -124,7 +124,7 @@ namespace ValdeNex
             this.Controls.Add(this.btn_win764);
             this.Controls.Add(this.btn_win732);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.btn_installer);
+            this.Controls.Add(this.btn_registryfix);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -139,7 +139,7 @@ namespace ValdeNex
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button btn_installer;
+        private System.Windows.Forms.Button btn_registryfix;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btn_win732;
         private System.Windows.Forms.Button btn_win764;

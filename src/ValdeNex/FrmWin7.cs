@@ -21,13 +21,13 @@ namespace ValdeNex
                 lbl_art.Text = "ویندوز شما 32 بیتی است";
             }
         }
-        private void btn_installer_Click(object sender, EventArgs e)
+        private void btn_registryfix_Click(object sender, EventArgs e)
         {
             try
             {
-                RegistryKey rk2 = Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Windows", true);
-                rk2.SetValue("CSDVersion", 0x100, RegistryValueKind.DWord);
-                rk2.Close();
+                RegistryKey key = Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Windows", true);
+                key.SetValue("CSDVersion", 0x100, RegistryValueKind.DWord);
+                key.Close();
                 MessageBox.Show("تغییرات در رجیستری با موفقیت اعمال شد سیستم را مجددا راه اندازی کنید سپس برای نصب اقدام فرمایید");
             }
             catch (Exception ex)

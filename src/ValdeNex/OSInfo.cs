@@ -52,7 +52,7 @@ namespace ValdeNex
             return result;
         }
 
-        public OSInfo GetCurent(double major, double minor)
+        public OSInfo GetCurrent(double major, double minor)
         {
             init();
             OSInfo current = null;
@@ -75,34 +75,20 @@ namespace ValdeNex
 
         public void init()
         {
-            OSInfo m1 = new OSInfo() { Title = "Windows 95", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 0 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 98", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 10 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows Me", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 90 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows NT 4.0", PlatformID = "Win32NT", Major_version = 4, Minor_version = 0 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 2000", PlatformID = "Win32NT", Major_version = 5, Minor_version = 0 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows XP", PlatformID = "Win32NT", Major_version = 5, Minor_version = 1 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 2003", PlatformID = "Win32NT", Major_version = 5, Minor_version = 2 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows Vista", PlatformID = "Win32NT", Major_version = 6, Minor_version = 0 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 2008", PlatformID = "Win32NT", Major_version = 6, Minor_version = 0 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 7", PlatformID = "Win32NT", Major_version = 6, Minor_version = 1 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 2008 R2", PlatformID = "Win32NT", Major_version = 6, Minor_version = 1 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 8", PlatformID = "Win32NT", Major_version = 6, Minor_version = 2 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 8.1", PlatformID = "Win32NT", Major_version = 6, Minor_version = 3 };
-            list.Add(m1);
-            m1 = new OSInfo() { Title = "Windows 10", PlatformID = "Win32NT", Major_version = 10, Minor_version = 0 };
-            list.Add(m1);
+            list.Add(new OSInfo() { Title = "Windows 95", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 0 });
+            list.Add(new OSInfo() { Title = "Windows 98", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 10 });
+            list.Add(new OSInfo() { Title = "Windows Me", PlatformID = "Win32Windows", Major_version = 4, Minor_version = 90 });
+            list.Add(new OSInfo() { Title = "Windows NT 4.0", PlatformID = "Win32NT", Major_version = 4, Minor_version = 0 });
+            list.Add(new OSInfo() { Title = "Windows 2000", PlatformID = "Win32NT", Major_version = 5, Minor_version = 0 });
+            list.Add(new OSInfo() { Title = "Windows XP", PlatformID = "Win32NT", Major_version = 5, Minor_version = 1 });
+            list.Add(new OSInfo() { Title = "Windows 2003", PlatformID = "Win32NT", Major_version = 5, Minor_version = 2 });
+            list.Add(new OSInfo() { Title = "Windows Vista", PlatformID = "Win32NT", Major_version = 6, Minor_version = 0 });
+            list.Add(new OSInfo() { Title = "Windows 2008", PlatformID = "Win32NT", Major_version = 6, Minor_version = 0 });
+            list.Add(new OSInfo() { Title = "Windows 7", PlatformID = "Win32NT", Major_version = 6, Minor_version = 1 });
+            list.Add(new OSInfo() { Title = "Windows 2008 R2", PlatformID = "Win32NT", Major_version = 6, Minor_version = 1 });
+            list.Add(new OSInfo() { Title = "Windows 8", PlatformID = "Win32NT", Major_version = 6, Minor_version = 2 });
+            list.Add(new OSInfo() { Title = "Windows 8.1", PlatformID = "Win32NT", Major_version = 6, Minor_version = 3 });
+            list.Add(new OSInfo() { Title = "Windows 10", PlatformID = "Win32NT", Major_version = 10, Minor_version = 0 });
         }
 
         public override string ToString()

@@ -80,7 +80,7 @@ namespace ValdeNex
                 string v = FileVersionInfo.GetVersionInfo(exePath).ProductVersion;
                 // نسخهٔ پیش\u200Cانتشار به شکل 12.5.1-preview می\u200Cآید که Version آن را نمی\u200Cفهمد
                 v = (v ?? "").Replace("-", ".");
-                // Traces: "1.2-3" becomes "1.2.3"; "12.5+abc" has its plus at index 4 and becomes
+                // "1.2-3" becomes "1.2.3"; "12.5+abc" has its plus at index 4 and becomes
                 // "12.5"; "7" becomes "7.0" so that Version can parse it. A plus at index 0 is
                 // kept.
                 int plus = v.IndexOf('+');

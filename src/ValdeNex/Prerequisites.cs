@@ -80,12 +80,9 @@ namespace ValdeNex
                 string v = FileVersionInfo.GetVersionInfo(exePath).ProductVersion;
                 // نسخهٔ پیش\u200Cانتشار به شکل 12.5.1-preview می\u200Cآید که Version آن را نمی\u200Cفهمد
                 v = (v ?? "").Replace("-", ".");
-                // "1.2-3" becomes "1.2.3"; "12.5+abc" has its plus at index 4 and becomes
-                // "12.5"; "7" becomes "7.0" so that Version can parse it. A plus at index 0 is
-                // kept.
-                int plus = v.IndexOf('+');
-                if (plus > 0) v = v.Substring(0, plus);
-                // Only the leading numbers stay: "12.5.1-preview" becomes "12.5.1", "+abc" becomes "".
+                // With "-" read as ".", only the leading numbers stay: "1.2-3" becomes "1.2.3",
+                // "12.5.1-preview" becomes "12.5.1" and "12.5+abc" becomes "12.5"; "7" becomes "7.0"
+                // so that Version can parse it.
                 v = System.Text.RegularExpressions.Regex.Match(v, @"^\d+(\.\d+)*").Value;
                 if (v.IndexOf('.') < 0) v += ".0";
                 // If reading or parsing either string throws, the catch returns true, so the app
